@@ -81,6 +81,7 @@ public class _Tool_MiniMap : UnityEngine.MonoBehaviour
                 this.cameraMap.targetTexture = null;
                 UnityEngine.Object.Destroy(renderTexture);
                 byte[] buffPng = screenShot.EncodeToPNG();
+                UnityEngine.Object.Destroy(screenShot);
                 // Files are named row_column, such as 2_3.png; WriteAllBytes throws if the folder
                 // under dataPath does not exist.
                 System.IO.File.WriteAllBytes(UnityEngine.Application.dataPath + this.filePath + i + "_" + j + ".png", buffPng);
