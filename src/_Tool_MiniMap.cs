@@ -24,8 +24,8 @@ public class _Tool_MiniMap : UnityEngine.MonoBehaviour
     private float cameraHeight;
     public int Traw;
     public int Tcow;
-    private int raw;
-    private int cow;
+    private int columns;
+    private int rows;
     public int Size;
     public string filePath;
 
@@ -46,8 +46,8 @@ public class _Tool_MiniMap : UnityEngine.MonoBehaviour
         this.cameraHeight = this.CameraTl.transform.position.z - this.CameraRb.transform.position.z;
         // The column count (inner loop) comes from Size times Tcow and the row count from Size
         // times Traw.
-        this.raw = this.Size * this.Tcow;
-        this.cow = this.Size * this.Traw;
+        this.columns = this.Size * this.Tcow;
+        this.rows = this.Size * this.Traw;
         this.BuildMiniMapTexture();
     }
 
@@ -63,9 +63,9 @@ public class _Tool_MiniMap : UnityEngine.MonoBehaviour
     {
         this.mapLT = this.CameraTl.transform.position;
 
-        for (int i = 0; i < this.cow; i++)
+        for (int i = 0; i < this.rows; i++)
         {
-            for (int j = 0; j < this.raw; j++)
+            for (int j = 0; j < this.columns; j++)
             {
                 // Centre the camera on tile (i, j); with cameraWide 10 and j 2, x is TL.x + 25.
                 this.cameraMap.transform.position = new UnityEngine.Vector3(this.CameraTl.transform.position.x + this.cameraWide / 2 + j * this.cameraWide, this.CameraTl.transform.position.y + this.cameraDestHeight, this.CameraTl.transform.position.z - this.cameraHeight / 2 - i * this.cameraHeight);
