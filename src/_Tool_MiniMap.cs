@@ -55,7 +55,7 @@ public class _Tool_MiniMap : UnityEngine.MonoBehaviour
     {
     }
 
-    public virtual void OnGizmosDraw()
+    public virtual void OnDrawGizmos()
     {
     }
 
